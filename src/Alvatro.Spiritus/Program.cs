@@ -55,6 +55,7 @@ namespace Spiritus
                         if (selectLang.SelectedLanguage == "English")
                         {
                             AppConfig.CommonLang = true;
+                            AppConfig.LastLangFile = "";
                         }
                         else
                         {
@@ -72,6 +73,7 @@ namespace Spiritus
             if (runApplication)
             {
                 Application.Run(new MainFrame(currentLang));
+                ConfigHandler.SaveConfiguration();
             }
 
             selectLang.Close();

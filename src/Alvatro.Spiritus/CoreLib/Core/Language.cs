@@ -16,7 +16,8 @@ namespace CoreLib.Core
             foreach (string line in File.ReadAllLines("Languages/" + file))
             {
                 string[] pair = line.Split(new[] { '=' }, 2);
-                this[pair[0]] = pair[1];
+                if (pair.Length > 1)
+                    this[pair[0]] = pair[1];
             }
             AppConfig.LastLangFile = file;
         }
